@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 using NetTalk;
 using System.DirectoryServices;
+using norneto;
 
 namespace NetTalk.clock
 {

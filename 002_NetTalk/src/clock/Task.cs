@@ -10,6 +10,7 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using norneto;
 
 namespace NetTalk.clock {
 	/// <summary>
@@ -139,8 +140,8 @@ namespace NetTalk.clock {
 							tipBox = new TaskbarNotifier();
 							// The skin and sound paths are relative, so they resolve against the
 							// process's current working directory.
-							tipBox.SetBackgroundBitmap( new Bitmap("skin\\msgskin.bmp"), Color.FromArgb(255, 0, 255));
-							tipBox.SetCloseBitmap(new Bitmap("skin\\msgclose.bmp"), Color.FromArgb(255, 0, 255), new Point(127, 8));
+							tipBox.SetBackgroundBitmap( new Bitmap("skin/msgskin.bmp"), Color.FromArgb(255, 0, 255));
+							tipBox.SetCloseBitmap(new Bitmap("skin/msgclose.bmp"), Color.FromArgb(255, 0, 255), new Point(127, 8));
 							tipBox.TitleRectangle = new Rectangle(40,9,70,25);
 							tipBox.ContentRectangle = new Rectangle(8,41,133,68);
 							tipBox.AutoHide = bAutoHide;
@@ -148,8 +149,8 @@ namespace NetTalk.clock {
 					
 						}else{
 							tipBox = new TaskbarNotifier();
-							tipBox.SetBackgroundBitmap( new Bitmap("skin\\msgskin2.bmp"), Color.FromArgb(255, 0, 255));
-							tipBox.SetCloseBitmap(new Bitmap("skin\\msgclose2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
+							tipBox.SetBackgroundBitmap( new Bitmap("skin/msgskin2.bmp"), Color.FromArgb(255, 0, 255));
+							tipBox.SetCloseBitmap(new Bitmap("skin/msgclose2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
 							tipBox.TitleRectangle = new Rectangle(123,80,176,16);
 							tipBox.ContentRectangle = new Rectangle(116,97,197,22);
 							tipBox.AutoHide = false;
