@@ -44,7 +44,7 @@ namespace norneto
 				{
 					if (IsKey(line, Key))
 					{
-						lines[i] = Key + "=" + Value;
+						lines[i] = lines[i].Substring(0, lines[i].IndexOf('=') + 1) + Value;
 						File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
 						return;
 					}
