@@ -95,14 +95,26 @@ public class ClockTests
     [Fact]
     public void Mouse_resting_on_the_clock_speaks_the_time_with_the_chosen_voice()
     {
-        using (ClockB clock = Start())
+        // espeak-ng, found first on the PATH, notes its arguments and hands on to the real one.
+        string folder = Path.Combine(Path.GetTempPath(), "espeak-" + Guid.NewGuid());
+        Directory.CreateDirectory(folder);
+        string log = Path.Combine(folder, "arguments");
+        File.WriteAllText(Path.Combine(folder, "espeak-ng"), "#!/bin/sh\necho \"$@\" >> " + log + "\nexec /usr/bin/espeak-ng \"$@\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "espeak-ng")).WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+        try
         {
-            Harness.Call(clock, "OnMouseHover", EventArgs.Empty);
-            Assert.True(Harness.PumpUntil(() => Directory.GetDirectories("/proc").Any(p =>
+            using (ClockB clock = Start())
             {
-                try { return File.ReadAllText(p + "/cmdline").Replace('\0', ' ').Contains("espeak-ng -s 175 -a 100 -v sit/cmn --stdin"); }
-                catch (Exception) { return false; }
-            }), 5000));
+                Harness.Call(clock, "OnMouseHover", EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => File.Exists(log) && File.ReadAllText(log).Contains("-s 175 -a 100 -v sit/cmn --stdin"), 5000));
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(folder, true);
         }
     }
 
