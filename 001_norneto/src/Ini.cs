@@ -28,8 +28,9 @@ namespace norneto
 			if (File.Exists(path))
 				lines.AddRange(File.ReadAllLines(path, Encoding.UTF8));
 			int end = -1;
+			int found = -1;
 			bool inSection = false;
-			for (int i = 0; i < lines.Count; i++)
+			for (int i = 0; i < lines.Count && found < 0; i++)
 			{
 				string line = lines[i].Trim();
 				if (line.StartsWith("["))
@@ -43,21 +44,22 @@ namespace norneto
 				else if (inSection)
 				{
 					if (IsKey(line, Key))
-					{
-						lines[i] = lines[i].Substring(0, lines[i].IndexOf('=') + 1) + Value;
-						File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
-						return;
-					}
-					if (line.Length > 0)
+						found = i;
+					else if (line.Length > 0)
 						end = i + 1;
 				}
 			}
-			if (end < 0)
+			if (found >= 0)
+				lines[found] = lines[found].Substring(0, lines[found].IndexOf('=') + 1) + Value;
+			else
 			{
-				lines.Add("[" + Section + "]");
-				end = lines.Count;
+				if (end < 0)
+				{
+					lines.Add("[" + Section + "]");
+					end = lines.Count;
+				}
+				lines.Insert(end, Key + "=" + Value);
 			}
-			lines.Insert(end, Key + "=" + Value);
 			File.WriteAllLines(path, lines.ToArray(), new UTF8Encoding(false));
 		}
 
