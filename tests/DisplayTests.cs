@@ -41,10 +41,7 @@ public class DisplayTests
 
     static void Caption(string name, string text, string timeOrMode)
     {
-        XmlDataBase xd = new XmlDataBase();
-        xd.StrDataFile = Path.Combine(Harness.Folder, "ini", "zm.xml");
-        xd.StrTemplateFile = Path.Combine(Harness.Folder, "ini", "zm.xsd");
-        xd.StrFields = new string[] { "ZMName", "ZMNR", "backcolor", "forecolor", "font", "time", "YDFS" };
+        XmlDataBase xd = Harness.Store(Path.Combine(Harness.Folder, "ini", "zm.xml"));
         if (!File.Exists(xd.StrDataFile))
             xd.Create();
         xd.StrData = new string[] { name, text, Color.White.ToArgb().ToString(), Color.Blue.ToArgb().ToString(), new Font("宋体", 12f).ToString(), "1", timeOrMode };

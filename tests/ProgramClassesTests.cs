@@ -13,27 +13,18 @@ public class ProgramClassesTests
         Harness.Reset();
     }
 
-    static XmlDataBase Store(string file)
-    {
-        XmlDataBase xd = new XmlDataBase();
-        xd.StrDataFile = file;
-        xd.StrTemplateFile = Path.Combine(Harness.Folder, "ini", "zm.xsd");
-        xd.StrFields = new string[] { "ZMName", "ZMNR", "backcolor", "forecolor", "font", "time", "YDFS" };
-        return xd;
-    }
-
     [Fact]
     public void XmlDataBase_creates_from_the_schema_and_inserts_selects_updates_and_deletes_rows()
     {
         string file = Path.Combine(Path.GetTempPath(), "zm-" + Guid.NewGuid() + ".xml");
-        XmlDataBase xd = Store(file);
+        XmlDataBase xd = Harness.Store(file);
         Assert.True(xd.Create());
         foreach (string name in new[] { "字幕0", "字幕1" })
         {
             xd.StrData = new string[] { name, "内容" + name, "-1", "-16777216", "font", "5", "自上而下" };
             Assert.True(xd.Insert());
         }
-        xd = Store(file);
+        xd = Harness.Store(file);
         xd.StrFilter = "ZMName='字幕1'";
         Assert.Equal("内容字幕1", xd.SelectRows()[0]["ZMNR"]);
         xd.StrFilter = null;
@@ -42,7 +33,7 @@ public class ProgramClassesTests
         xd.StrFilter = "ZMName='字幕0'";
         xd.StrData = new string[] { "字幕0", "新内容", "-1", "-16777216", "font", "5", "自左向右" };
         Assert.True(xd.Update());
-        xd = Store(file);
+        xd = Harness.Store(file);
         xd.StrFilter = "ZMName='字幕0'";
         Assert.Equal("自左向右", xd.SelectRows()[0]["YDFS"]);
         Assert.True(xd.Delete());

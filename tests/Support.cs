@@ -75,6 +75,18 @@ static class Harness
         return connection;
     }
 
+    /// <summary>
+    /// A caption store on file, with the program's schema and fields.
+    /// </summary>
+    public static norneto.XmlDataBase Store(string file)
+    {
+        norneto.XmlDataBase xd = new norneto.XmlDataBase();
+        xd.StrDataFile = file;
+        xd.StrTemplateFile = Path.Combine(Folder, "ini", "zm.xsd");
+        xd.StrFields = new string[] { "ZMName", "ZMNR", "backcolor", "forecolor", "font", "time", "YDFS" };
+        return xd;
+    }
+
     public static T Get<T>(object target, string field)
     {
         return (T)target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
