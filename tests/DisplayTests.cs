@@ -96,6 +96,9 @@ public class DisplayTests
         ini.IniWriteValue("sql0.叫班计划表main", "time", "1");
         ini.IniWriteValue("sql1.行车安全main", "time", "1");
         Caption("字幕0", "安全生产", "向内收宿");
+        Exception thrown = null;
+        System.Threading.ThreadExceptionEventHandler record = (sender, e) => thrown = thrown ?? e.Exception;
+        Application.ThreadException += record;
         using (mainform form = Start())
         {
             Label title = Harness.Get<Label>(form, "label表题");
@@ -108,6 +111,8 @@ public class DisplayTests
             Assert.False(Harness.Get<DataGridView>(form, "dataGridView1").Visible);
             Assert.True(Harness.PumpUntil(() => title.Text == "叫班计划表" && Harness.Get<DataGridView>(form, "dataGridView1").Visible, 15000));
         }
+        Application.ThreadException -= record;
+        Assert.Null(thrown);
     }
 
     [Fact]
