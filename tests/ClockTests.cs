@@ -56,8 +56,14 @@ public class ClockTests
             DateTime shown = face.Time;
             Assert.True(Harness.PumpUntil(() => face.Time > shown.AddMilliseconds(500), 3000));
             Assert.Equal(DateTime.Now.ToShortTimeString(), label.Text);
-            clock.Location = new Point(900, 40);
-            Harness.Set(clock, "LocationMain", new Point(900, 40));
+            // Drag the face by a point 10,10 inside it to 910,50: the window follows and keeps its place.
+            Point pointer = Cursor.Position;
+            Cursor.Position = new Point(1110, 30);
+            Harness.Call(face, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Cursor.Position = new Point(910, 50);
+            Harness.Call(face, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0));
+            Cursor.Position = pointer;
+            Assert.Equal(new Point(900, 40), clock.Location);
             Menu(clock, "退出");
         }
         Assert.Equal("900", ini.IniReadValue("Clock", "LocationX"));
@@ -107,7 +113,7 @@ public class ClockTests
         {
             using (ClockB clock = Start())
             {
-                Harness.Call(clock, "OnMouseHover", EventArgs.Empty);
+                Harness.Call(Harness.Get<ClockLib>(clock, "clkctrl"), "OnMouseHover", EventArgs.Empty);
                 Assert.True(Harness.PumpUntil(() => File.Exists(log) && File.ReadAllText(log).Contains("-s 175 -a 100 -v sit/cmn --stdin"), 5000));
             }
         }

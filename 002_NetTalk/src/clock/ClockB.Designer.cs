@@ -201,6 +201,9 @@ namespace NetTalk.clock
             this.clkctrl.ForeColor = System.Drawing.Color.White;
             this.clkctrl.Name = "clkctrl";
             this.clkctrl.Time = new System.DateTime(2006, 12, 4, 19, 33, 20, 236);
+            this.clkctrl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseMove);
+            this.clkctrl.MouseHover += new System.EventHandler(this.ClockB_MouseEnter);
+            this.clkctrl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseDown);
             // 
             // ClockB
             // 
