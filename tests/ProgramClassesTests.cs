@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using System.Xml;
 using norneto;
 using Xunit;
@@ -72,11 +73,19 @@ public class ProgramClassesTests
     }
 
     [Fact]
-    public void ScreenImage_returns_a_bitmap_of_the_asked_size()
+    public void ScreenImage_copies_the_window_s_pixels_into_a_bitmap_of_the_asked_size()
     {
-        using (mainform form = new mainform())
-        using (Image image = ScreenImage.GetScreenshot(form.Handle, new Point(5, 5), new Size(40, 30)))
-            Assert.Equal(new Size(40, 30), image.Size);
+        using (Form form = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(100, 100, 200, 120) })
+        {
+            form.Show();
+            Harness.Pump(300);
+            using (Bitmap image = (Bitmap)ScreenImage.GetScreenshot(form.Handle, new Point(10, 10), new Size(60, 40)))
+            {
+                Assert.Equal(new Size(60, 40), image.Size);
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(5, 5).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(55, 35).ToArgb());
+            }
+        }
     }
 
     [Fact]
