@@ -1,15 +1,21 @@
-// Calls Padstr as the display program's registration check does: the machine code is the
-// processor id encrypted with the hard disk's serial number.
+// Calls Padstr as a caller of the library does: MD5Encrypt of a sample text with a sample key, then
+// MD5Decrypt of the result, which gives the start of the text back.
 using System;
 using CustomValidation;
 
 class Program
 {
-    static void Main(string[] args)
+    static void Main()
     {
-        string cpuId = args.Length > 0 ? args[0] : "BFEBFBFF000906EA";
-        string diskId = args.Length > 1 ? args[1] : "WD-WCC6Y5KXXL0T";
+        const string text = "Padstr";
+        const string key = "sample-key";
+        // MD5Encrypt writes the sum of the key's characters from the second on (a+m+p+l+e+-+k+e+y = 901)
+        // before the key, and the text's own sum (a+d+s+t+r = 542) before the text; MD5Decrypt takes the
+        // key so written and gives back the first ten characters of the text so written.
+        const string decryptKey = "901" + key;
         Padstr p = new Padstr();
-        Console.WriteLine("MD5Encrypt(\"" + cpuId + "\", \"" + diskId + "\") = " + p.MD5Encrypt(cpuId, diskId));
+        string encrypted = p.MD5Encrypt(text, key);
+        Console.WriteLine("MD5Encrypt(\"" + text + "\", \"" + key + "\") = " + encrypted);
+        Console.WriteLine("MD5Decrypt(\"" + encrypted + "\", \"" + decryptKey + "\") = " + p.MD5Decrypt(encrypted, decryptKey));
     }
 }
