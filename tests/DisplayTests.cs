@@ -245,9 +245,10 @@ public class DisplayTests
     public void Options_toggle_and_are_kept_and_the_clock_starts_when_set()
     {
         ini.IniWriteValue("main", "开始时启动时钟", "t");
+        int[] running = ClockProcesses().Select(p => p.Id).ToArray();
         using (mainform form = Start())
         {
-            Assert.True(Harness.PumpUntil(() => ClockProcesses().Any(), 5000));
+            Assert.True(Harness.PumpUntil(() => ClockProcesses().Any(p => !running.Contains(p.Id)), 5000));
             Click(form, "表格居中显示ToolStripMenuItem");
             Assert.Equal("t", ini.IniReadValue("main", "表格居中显示"));
             Click(form, "显示窗口标题ToolStripMenuItem");
@@ -261,7 +262,7 @@ public class DisplayTests
             Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
             Assert.Equal("大屏显示程序", form.Text);
         }
-        foreach (Process clock in ClockProcesses())
+        foreach (Process clock in ClockProcesses().Where(p => !running.Contains(p.Id)))
             clock.Kill();
     }
 
