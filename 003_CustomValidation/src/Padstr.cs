@@ -46,7 +46,7 @@ namespace CustomValidation
 		}
 		public void setOrgStr(String Original)
 		{
-			strOriginal=Original.Trim();
+			strOriginal=(Original==null)?"":Original.Trim();
 			DateTime dd=DateTime.Now;
 			if (strOriginal=="syvalio"||dd.Year<2007)
 				c="";
