@@ -147,7 +147,15 @@ public class ClockTests
             {
                 Harness.WhenShown("ColorPicker", picker =>
                 {
-                    Harness.Get<ListBox>(picker, "ColorList").SelectedItem = "Green";
+                    // Each colour's name is drawn in that colour: "Blue" in blue.
+                    ListBox list = Harness.Get<ListBox>(picker, "ColorList");
+                    Rectangle blue = list.GetItemRectangle(1);
+                    Assert.True(Harness.PumpUntil(() =>
+                    {
+                        using (Bitmap item = (Bitmap)ScreenImage.GetScreenshot(list.Handle, blue.Location, blue.Size))
+                            return Enumerable.Range(0, item.Width * item.Height).Select(i => item.GetPixel(i % item.Width, i / item.Width)).Any(c => c.B > 200 && c.R < 60 && c.G < 60);
+                    }, 3000));
+                    list.SelectedItem = "Green";
                     Harness.Click(picker, "确定");
                 });
                 Harness.Click(setup, "背景色");

@@ -56,19 +56,25 @@ namespace NetTalk
             stream.Format .Type =SpeechLib.SpeechAudioFormatType.SAFT48kHz16BitStereo;
             stream.Open("c:\\" + fileName + ".wav",SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite,false );
             
-            voice.AudioOutputStream = stream;
-            SpeechLib.ISpeechObjectTokens x = voice.GetVoices("Language = 804", "");
-            for (int i = 0; i < x.Count; i++)
+            try
             {
-                if (x.Item(i).GetDescription(0) == voiceType)
+                voice.AudioOutputStream = stream;
+                SpeechLib.ISpeechObjectTokens x = voice.GetVoices("Language = 804", "");
+                for (int i = 0; i < x.Count; i++)
                 {
-                    voice.SetRate(speakRate);
-                    voice.Voice = x.Item(i);
-                    voice.Volume =voiceVol;
-                    voice.Speak(txt, 0);
+                    if (x.Item(i).GetDescription(0) == voiceType)
+                    {
+                        voice.SetRate(speakRate);
+                        voice.Voice = x.Item(i);
+                        voice.Volume =voiceVol;
+                        voice.Speak(txt, 0);
+                    }
                 }
             }
-            stream.Close ();
+            finally
+            {
+                stream.Close ();
+            }
         }
 		#region 组件设计器生成的代码
 		/// <summary> 

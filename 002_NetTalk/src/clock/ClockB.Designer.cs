@@ -451,7 +451,8 @@ namespace NetTalk.clock
         private void PlaySpeakTime()
         {
             Speech thisSpeech = new Speech();
-            thisSpeech.speak(System.DateTime.Now.Hour.ToString() + "点" + System.DateTime.Now.Minute.ToString() + " 分" + (System.DateTime.Now.Second + 1).ToString() + " 秒", speakRate, voiceType, voiceVol);
+            System.DateTime now = System.DateTime.Now.AddSeconds(1);
+            thisSpeech.speak(now.Hour.ToString() + "点" + now.Minute.ToString() + " 分" + now.Second.ToString() + " 秒", speakRate, voiceType, voiceVol);
         }
         private void PlaySpeakHH()
         {

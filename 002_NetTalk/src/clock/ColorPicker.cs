@@ -1,5 +1,5 @@
 /*
- * Dialog that lists ten colour names, each meant to be drawn in its own colour, and previews the
+ * Dialog that lists ten colour names, each drawn in its own colour, and previews the
  * chosen one as the background of a label. The caller shows the dialog and reads SelectedColor
  * after it closes: OK keeps the last selection, and Cancel sets it to an empty string.
  */
@@ -74,6 +74,7 @@ namespace NetTalk.clock {
 			// 
 			// ColorList
 			// 
+			this.ColorList.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.ColorList.ItemHeight = 12;
 			this.ColorList.Location = new System.Drawing.Point(8, 8);
 			this.ColorList.Name = "ColorList";
@@ -136,7 +137,9 @@ namespace NetTalk.clock {
 			e.DrawBackground();
 			e.DrawFocusRectangle();
 			//用不同的颜色画出文本          
-			e.Graphics.DrawString(data[e.Index], new Font(FontFamily.GenericSansSerif,14,FontStyle.Bold), new SolidBrush(color[e.Index]), e.Bounds);
+			using (Font font = new Font(FontFamily.GenericSansSerif,14,FontStyle.Bold))
+			using (SolidBrush brush = new SolidBrush(color[e.Index]))
+				e.Graphics.DrawString(data[e.Index], font, brush, e.Bounds);
 		}
 
 
