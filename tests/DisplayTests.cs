@@ -139,6 +139,30 @@ public class DisplayTests
     }
 
     [Fact]
+    public void Safety_days_of_the_next_table_are_written_after_an_unreadable_start_date()
+    {
+        using (SqliteConnection connection = Harness.Open())
+        using (SqliteCommand command = new SqliteCommand("insert into 行车安全 values (9, '待定', '')", connection))
+            command.ExecuteNonQuery();
+        int boxes = 0;
+        Timer dismiss = new Timer { Interval = 100 };
+        dismiss.Tick += delegate
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+            if (box != null) { boxes++; Harness.Click(box, "OK"); }
+        };
+        dismiss.Start();
+        using (Start())
+        {
+        }
+        dismiss.Dispose();
+        Assert.Equal(1, boxes);
+        using (SqliteConnection connection = Harness.Open())
+        using (SqliteCommand command = new SqliteCommand("select count(*) from 劳动安全 where 安全天 like '%天'", connection))
+            Assert.Equal(2L, command.ExecuteScalar());
+    }
+
+    [Fact]
     public void Top_caption_scrolls_with_date_lunar_date_and_time_when_its_time_flag_is_set()
     {
         Caption("顶端字幕", "欢迎光临", "True");
@@ -192,6 +216,8 @@ public class DisplayTests
             Harness.WhenShown("setform", set =>
             {
                 Assert.Equal(new[] { "车次", "机车号", "司机", "叫班时间", "出勤时间", "备注" }, Harness.Get<ComboBox>(set, "comboBox1").Items.Cast<string>());
+                Harness.Get<ComboBox>(set, "comboBox1").SelectedIndex = 0;
+                Harness.Get<ComboBox>(set, "对齐comboBox").Text = "居中";
                 Harness.Get<ComboBox>(set, "comboBox1").SelectedIndex = 2;
                 Harness.Get<TextBox>(set, "columnBT").Text = "司机姓名";
                 Harness.Get<TextBox>(set, "columnWidth").Text = "90";
@@ -218,17 +244,50 @@ public class DisplayTests
             Assert.Equal("司机姓名", Column(form, "司机").HeaderText);
             Assert.Equal(90, Column(form, "司机").Width);
             Assert.Equal(DataGridViewCellBorderStyle.None, Harness.Get<DataGridView>(form, "dataGridView1").CellBorderStyle);
+            // Opening the settings again keeps the first column's alignment.
+            Harness.WhenShown("setform", set => set.Close());
+            Click(form, "表格设置ToolStripMenuItem");
+            Assert.Equal(DataGridViewContentAlignment.MiddleCenter, Column(form, "车次").DefaultCellStyle.Alignment);
+
+            // The table cannot be read when the settings open: the error is shown and the dialog stays usable.
+            Exception thrown = null;
+            Rename("叫班计划表", "叫班计划表x");
+            Harness.WhenShown("MessageBoxForm", box =>
+            {
+                Harness.Click(box, "OK");
+                Harness.WhenShown("setform", set =>
+                {
+                    thrown = Record.Exception(() => Harness.Get<CheckBox>(set, "columnVisable").Checked ^= true);
+                    Rename("叫班计划表x", "叫班计划表");
+                    set.Close();
+                });
+            });
+            Click(form, "表格设置ToolStripMenuItem");
+            Assert.Null(thrown);
         }
+    }
+
+    static void Rename(string table, string name)
+    {
+        using (SqliteConnection connection = Harness.Open())
+        using (SqliteCommand command = new SqliteCommand("alter table " + table + " rename to " + name, connection))
+            command.ExecuteNonQuery();
     }
 
     [Fact]
     public void Caption_settings_save_a_caption_that_the_window_then_scrolls()
     {
+        Caption("字幕0", "安全生产", "自右向左");
         using (mainform form = Start())
         {
             Harness.WhenShown("AddZM", zm =>
             {
                 Assert.Equal(12, ((AddZM)zm).comboBoxZM.Items.Count);
+                // A stored slot opens with its own interval, font and direction, not the slot shown before.
+                ((AddZM)zm).comboBoxZM.Text = "字幕0";
+                Assert.Equal("1", Harness.Get<NumericUpDown>(zm, "timeBox").Text);
+                Assert.Equal(12f, Harness.Get<TextBox>(zm, "NRBox").Font.Size);
+                Assert.Equal("自右向左", ((AddZM)zm).ydfscombobox.Text);
                 ((AddZM)zm).comboBoxZM.Text = "顶端字幕";
                 Harness.Get<TextBox>(zm, "NRBox").Text = "今日天气晴";
                 Harness.Click(zm, "保存");

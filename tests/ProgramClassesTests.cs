@@ -42,6 +42,23 @@ public class ProgramClassesTests
         Assert.Equal(1, xd.MyDs.Tables[0].Rows.Count);
         xd.Clear();
         File.Delete(file);
+
+        // The first Insert into a store with no file yet makes the file and keeps the record.
+        xd = Harness.Store(file);
+        xd.StrData = new string[] { "字幕2", "第一条", "-1", "-16777216", "font", "5", "自上而下" };
+        Assert.True(xd.Insert());
+        Assert.Equal("第一条", Harness.Store(file).SelectRows()[0]["ZMNR"]);
+        File.Delete(file);
+
+        // A store that cannot be written reports failure and logs why.
+        Directory.CreateDirectory("c:");
+        File.WriteAllText("c:/log.config", "<Logs></Logs>");
+        xd = Harness.Store(Path.GetTempPath());
+        xd.StrData = new string[] { "字幕2", "第一条", "-1", "-16777216", "font", "5", "自上而下" };
+        Assert.False(xd.Insert());
+        XmlDocument log = new XmlDocument();
+        log.Load("c:/log.config");
+        Assert.NotNull(log.SelectSingleNode("/Logs/Log[Department='保存XML数据']"));
     }
 
     [Fact]

@@ -527,7 +527,7 @@ namespace norneto
             }
             else
             {
-                label4.Enabled = false;
+                label4.Enabled = true;
                 ydfscombobox.Enabled = true;
                 timecheckBox.Enabled = false;
             }
@@ -561,6 +561,9 @@ namespace norneto
                         StrData[4] = row[4].ToString();
                         StrData[5] = row[5].ToString();
                         StrData[6] = row[6].ToString();
+                        // The controls' change handlers below rebuild StrData from the controls, so
+                        // the stored values are read from this copy.
+                        string[] stored = StrData;
                       
                         NRBox.BackColor = Color.FromArgb(Convert.ToInt32(StrData[2]));
                         NRBox.ForeColor = Color.FromArgb(Convert.ToInt32(StrData[3]));
@@ -569,11 +572,11 @@ namespace norneto
                         {
                             // Top and bottom slots store the clock flag in field 6; for other
                             // slots the same field holds the direction text.
-                            timecheckBox.Checked = StrData[6].Trim().ToLower() == "true" ? true : false;
+                            timecheckBox.Checked = stored[6].Trim().ToLower() == "true" ? true : false;
                         }
                         else
                         {
-                            ydfscombobox.Text = StrData[6];
+                            ydfscombobox.Text = stored[6];
                         }
 
                         // Font.ToString() gives "[Font: Name=宋体, Size=15, Units=3, ...]". Each
@@ -583,13 +586,13 @@ namespace norneto
                         index = 0;
                         for (i = 0; i < 3; i++)
                         {
-                            index = StrData[4].IndexOf("=", index + 1);
-                            ts[i] = StrData[4].Substring(index + 1, StrData[4].IndexOf(",", index) - index - 1);
+                            index = stored[4].IndexOf("=", index + 1);
+                            ts[i] = stored[4].Substring(index + 1, stored[4].IndexOf(",", index) - index - 1);
                         }
 
                         NRBox.Font = new Font(ts[0], float.Parse(ts[1]));
 
-                        timeBox.Text = StrData[5];
+                        timeBox.Text = stored[5];
                     }
                 }
             }

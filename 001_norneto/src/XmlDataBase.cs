@@ -3,7 +3,8 @@
  * names, the row filter and the data, then calls Open, Insert, Update or Delete. Each write method
  * loads the file on first use, changes rows in the first table, and rewrites the whole file with
  * its schema. Create builds an empty file from an XSD template. Read and write errors are caught
- * inside each method, so the write methods report failure only through their bool result.
+ * inside each method and written to the log, so the write methods report failure only through
+ * their bool result.
  */
 using System;
 using System.Data;
@@ -86,14 +87,16 @@ namespace norneto
                 // Each Open call replaces the DataSet, so unsaved changes and the previously
                 // loaded rows are dropped.
                 myDs = new System.Data.DataSet();
-                FileStream myFileStream = new FileStream(
+                using (FileStream myFileStream = new FileStream(
                 strDataFile, FileMode.Open
-                , FileAccess.Read, FileShare.ReadWrite);
-                myDs.ReadXml(strDataFile);
+                , FileAccess.Read, FileShare.ReadWrite))
+                {
+                    myDs.ReadXml(strDataFile);
 
-                //使用扩展属性记录XML数据文件的路径
-                myDs.ExtendedProperties.Add("source", strDataFile);
-                myFileStream.Close();
+                    //使用扩展属性记录XML数据文件的路径
+                    myDs.ExtendedProperties.Add("source", strDataFile);
+                    myFileStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -104,16 +107,18 @@ namespace norneto
                 xl.StrDepartment = "读取XML数据";
                 xl.StrFileName = "Com.Valnotra.Tools.XmlDataBase";
                 xl.StrDescription = ex.Message;
+                xl.WriteLog();
             }
         }
 
-        private void Save()
+        private bool Save()
         {
             try
             {
                 // Writes the schema into the data file, so a later ReadXml rebuilds the columns
                 // even when no rows remain.
                 myDs.WriteXml(strDataFile, XmlWriteMode.WriteSchema);
+                return true;
             }
             catch (Exception ex)
             {
@@ -122,6 +127,8 @@ namespace norneto
                 xl.StrDepartment = "保存XML数据";
                 xl.StrFileName = "Com.Valnotra.Tools.XmlDataBase";
                 xl.StrDescription = ex.Message;
+                xl.WriteLog();
+                return false;
             }
         }
 
@@ -134,6 +141,7 @@ namespace norneto
             // Loads lazily; the filter is applied only when set, and a null sort leaves the rows
             // unsorted.
             if (myDs == null) Open();//如果数据还没有载入，读入数据
+            if (myDs.Tables.Count == 0) return new DataView();
 
             DataView myDV;
             myDV = new DataView(myDs.Tables[0]);
@@ -154,6 +162,7 @@ namespace norneto
         public DataRow[] SelectRows()
         {
             if (myDs == null) Open();//如果数据还没有载入，读入数据
+            if (myDs.Tables.Count == 0) return new DataRow[0];
 
             DataRow[] rows;
             // A null or empty filter makes Select return every row except deleted ones.
@@ -171,8 +180,8 @@ namespace norneto
         public bool Insert()
         {
             if (myDs == null) Open();
-            // With no table loaded, the method builds the file from the template instead.
-            if (myDs.Tables.Count == 0) return Create();
+            // With no table loaded, the method first builds the file from the template.
+            if (myDs.Tables.Count == 0 && !Create()) return false;
             try
             {
                 DataRow r;
@@ -186,9 +195,7 @@ namespace norneto
                     r[strFields[j]] = strData[j];
                 }
                 myDs.Tables[0].Rows.Add(r);
-                Save();
-               
-                return true;
+                return Save();
             }
             catch (Exception ex)
             {
@@ -197,6 +204,7 @@ namespace norneto
                 xl.StrDepartment = "写入XML数据";
                 xl.StrFileName = "Com.Valnotra.Tools.XmlDataBase";
                 xl.StrDescription = ex.Message;
+                xl.WriteLog();
                 return false;
 
             }
@@ -222,9 +230,7 @@ namespace norneto
                         r[i][strFields[j]] = strData[j];
 
                 }
-                Save();
-               
-                return true;
+                return Save();
 
             }
             catch (Exception ex)
@@ -234,6 +240,7 @@ namespace norneto
                 xl.StrDepartment = "更新XML数据";
                 xl.StrFileName = "Com.Valnotra.Tools.XmlDataBase";
                 xl.StrDescription = ex.Message;
+                xl.WriteLog();
                 return false;
 
             }
@@ -258,9 +265,7 @@ namespace norneto
                     row.Delete();
                 }
 
-                Save();
-
-                return true;
+                return Save();
 
             }
             catch (Exception ex)
@@ -270,6 +275,7 @@ namespace norneto
                 xl.StrDepartment = "删除XML数据";
                 xl.StrFileName = "Com.Valnotra.Tools.XmlDataBase";
                 xl.StrDescription = ex.Message;
+                xl.WriteLog();
                 return false;
 
             }
@@ -322,8 +328,7 @@ namespace norneto
             // to strDataFile.
             myDs = new DataSet();
             myDs.ReadXmlSchema(strTemplateFile);
-            Save();
-            return true;
+            return Save();
 
 
         }
@@ -337,6 +342,7 @@ namespace norneto
             if (myDs != null)
             {
                 myDs.Dispose();
+                myDs = null;
             }
         }
     }

@@ -78,7 +78,7 @@ namespace norneto
             catch (Exception exp)
             {
                 HttpContext hc = HttpContext.Current;
-                hc.Response.Write(exp.Message);
+                if (hc != null) hc.Response.Write(exp.Message);
             }
         }
         #endregion

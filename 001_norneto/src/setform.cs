@@ -121,9 +121,9 @@ namespace norneto
 			
 			
 			s=ini.IniReadValue(xxSJB+"main","对齐方式");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"main","对齐方式","左对齐");s="f";}
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"main","对齐方式","左对齐");s="左对齐";}
 			
-			对齐comboBox.Text=s;
+			if(comboBox1.SelectedIndex<0) 对齐comboBox.Text=s;
 			b刷新数据=true;
 			enable状态();
 		}
@@ -321,7 +321,7 @@ namespace norneto
 			转换为短时间checkBox1.Checked=(s=="t");
 			
 			s=ini.IniReadValue(xxSJB+"."+kk,"对齐方式");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"对齐方式","左对齐");s="f";}
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"对齐方式","左对齐");s="左对齐";}
 			
 			对齐comboBox.Text=s;
 			b刷新数据=true;
@@ -368,7 +368,7 @@ namespace norneto
 			}
 			((mainform)myform).reSetdataV2(b刷新数据);
 			enable状态();
-			colShow[comboBox1.SelectedIndex]=columnVisable.Checked;
+			if(comboBox1.SelectedIndex>=0) colShow[comboBox1.SelectedIndex]=columnVisable.Checked;
 			comboBox1.Refresh();
 		}
 
