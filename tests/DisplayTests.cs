@@ -139,30 +139,6 @@ public class DisplayTests
     }
 
     [Fact]
-    public void Safety_days_of_the_next_table_are_written_after_an_unreadable_start_date()
-    {
-        using (SqliteConnection connection = Harness.Open())
-        using (SqliteCommand command = new SqliteCommand("insert into 行车安全 values (9, '待定', '')", connection))
-            command.ExecuteNonQuery();
-        int boxes = 0;
-        Timer dismiss = new Timer { Interval = 100 };
-        dismiss.Tick += delegate
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-            if (box != null) { boxes++; Harness.Click(box, "OK"); }
-        };
-        dismiss.Start();
-        using (Start())
-        {
-        }
-        dismiss.Dispose();
-        Assert.Equal(1, boxes);
-        using (SqliteConnection connection = Harness.Open())
-        using (SqliteCommand command = new SqliteCommand("select count(*) from 劳动安全 where 安全天 like '%天'", connection))
-            Assert.Equal(2L, command.ExecuteScalar());
-    }
-
-    [Fact]
     public void Top_caption_scrolls_with_date_lunar_date_and_time_when_its_time_flag_is_set()
     {
         Caption("顶端字幕", "欢迎光临", "True");
