@@ -44,8 +44,9 @@ public class ProgramClassesTests
         File.Delete(file);
 
         // The first Insert into a store with no file yet makes the file and keeps the record.
+        string[] record = new string[] { "字幕2", "第一条", "-1", "-16777216", "font", "5", "自上而下" };
         xd = Harness.Store(file);
-        xd.StrData = new string[] { "字幕2", "第一条", "-1", "-16777216", "font", "5", "自上而下" };
+        xd.StrData = record;
         Assert.True(xd.Insert());
         Assert.Equal("第一条", Harness.Store(file).SelectRows()[0]["ZMNR"]);
         File.Delete(file);
@@ -54,7 +55,7 @@ public class ProgramClassesTests
         Directory.CreateDirectory("c:");
         File.WriteAllText("c:/log.config", "<Logs></Logs>");
         xd = Harness.Store(Path.GetTempPath());
-        xd.StrData = new string[] { "字幕2", "第一条", "-1", "-16777216", "font", "5", "自上而下" };
+        xd.StrData = record;
         Assert.False(xd.Insert());
         XmlDocument log = new XmlDocument();
         log.Load("c:/log.config");
