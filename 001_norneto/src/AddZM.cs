@@ -146,11 +146,11 @@ namespace norneto
             this.NRBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.NRBox.Size = new System.Drawing.Size(300, 152);
             this.NRBox.TabIndex = 7;
-            this.NRBox.Leave += new System.EventHandler(this.textBox1_Leave);
-            this.NRBox.FontChanged += new System.EventHandler(this.textBox1_TextChanged);
-            this.NRBox.ForeColorChanged += new System.EventHandler(this.textBox1_TextChanged);
-            this.NRBox.BackColorChanged += new System.EventHandler(this.textBox1_TextChanged);
-            this.NRBox.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.NRBox.Leave += new System.EventHandler(this.NRBox_Leave);
+            this.NRBox.FontChanged += new System.EventHandler(this.NRBox_TextChanged);
+            this.NRBox.ForeColorChanged += new System.EventHandler(this.NRBox_TextChanged);
+            this.NRBox.BackColorChanged += new System.EventHandler(this.NRBox_TextChanged);
+            this.NRBox.TextChanged += new System.EventHandler(this.NRBox_TextChanged);
             // 
             // comboBoxZM
             // 
@@ -162,8 +162,8 @@ namespace norneto
             this.comboBoxZM.Name = "comboBoxZM";
             this.comboBoxZM.Size = new System.Drawing.Size(143, 23);
             this.comboBoxZM.TabIndex = 18;
-            this.comboBoxZM.Leave += new System.EventHandler(this.comboBoxXB_Leave);
-            this.comboBoxZM.SelectedIndexChanged += new System.EventHandler(this.comboBoxZM_SelectionChangeCommitted);
+            this.comboBoxZM.Leave += new System.EventHandler(this.comboBoxZM_Leave);
+            this.comboBoxZM.SelectedIndexChanged += new System.EventHandler(this.comboBoxZM_SelectedIndexChanged);
             // 
             // BtnForeColor
             // 
@@ -328,7 +328,7 @@ namespace norneto
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "字幕编辑器";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.AddZM_Load);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.timeBox)).EndInit();
             this.ResumeLayout(false);
@@ -340,7 +340,7 @@ namespace norneto
 
         #region 自定义函数
 
-        private void Form2_Load(object sender, System.EventArgs e)
+        private void AddZM_Load(object sender, System.EventArgs e)
         {
             cDlg = new ColorDialog();
             //允许ColorDialog显示完整颜色组
@@ -490,19 +490,19 @@ namespace norneto
             button1.Enabled = true;
         }
 
-        private void textBox1_Leave(object sender, System.EventArgs e)
+        private void NRBox_Leave(object sender, System.EventArgs e)
         {
             enableOK();
         }
 
-        private void textBox1_TextChanged(object sender, System.EventArgs e)
+        private void NRBox_TextChanged(object sender, System.EventArgs e)
         {
             // Only enables Save. Text and style changes made through code, such as loading a slot,
             // also land here.
             button1.Enabled = true;
         }
 
-        private void comboBoxXB_Leave(object sender, System.EventArgs e)
+        private void comboBoxZM_Leave(object sender, System.EventArgs e)
         {
             enableOK();
         }
@@ -515,7 +515,7 @@ namespace norneto
                 NRBox.Font = fontDialog1.Font;
         }
 
-        private void comboBoxZM_SelectionChangeCommitted(object sender, System.EventArgs e)
+        private void comboBoxZM_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Top and bottom slots offer the clock checkbox, and the middle slots offer a scroll
             // direction.

@@ -40,7 +40,7 @@ namespace norneto
 			
 		
 		
-		private void set_Load(object sender, System.EventArgs e)
+		private void setform_Load(object sender, System.EventArgs e)
 		{
 			cDlg=new System.Windows.Forms.ColorDialog();
 			cDlg.AllowFullOpen = true;
@@ -378,21 +378,21 @@ namespace norneto
 			((mainform)myform).setGridColor();
 		}
 
-		private void 突出显示光标checkBox1_CheckedChanged(object sender, System.EventArgs e)
+		private void 突出显示光标checkBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(突出显示光标checkBox.Checked){ini.IniWriteValue(xxSJB+"main","突出显示光标所在行","t");}
 			else{ini.IniWriteValue(xxSJB+"main","突出显示光标所在行","f");}
 			((mainform)myform).setGridColor();
 		}
 
-		private void 表格线checkBox2_CheckedChanged(object sender, System.EventArgs e)
+		private void 表格线checkBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(表格线checkBox.Checked){ini.IniWriteValue(xxSJB+"main","表格线","t");}
 			else{ini.IniWriteValue(xxSJB+"main","表格线","f");}
 			((mainform)myform).setGridColor();
 		}
 
-		private void 转换为短时间checkBox_CheckedChanged(object sender, System.EventArgs e)
+		private void 转换为短时间checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			
 			string kk="";
@@ -599,7 +599,7 @@ namespace norneto
 			this.转换为短时间checkBox1.Size = new System.Drawing.Size(15, 14);
 			this.转换为短时间checkBox1.TabIndex = 22;
 			this.转换为短时间checkBox1.UseVisualStyleBackColor = true;
-			this.转换为短时间checkBox1.CheckedChanged += new System.EventHandler(this.转换为短时间checkBox_CheckedChanged);
+			this.转换为短时间checkBox1.CheckedChanged += new System.EventHandler(this.转换为短时间checkBox1_CheckedChanged);
 			// 
 			// columnIndex
 			// 
@@ -714,7 +714,7 @@ namespace norneto
 			this.表格线checkBox.TabIndex = 35;
 			this.表格线checkBox.Text = "表格线";
 			this.表格线checkBox.UseVisualStyleBackColor = true;
-			this.表格线checkBox.CheckedChanged += new System.EventHandler(this.表格线checkBox2_CheckedChanged);
+			this.表格线checkBox.CheckedChanged += new System.EventHandler(this.表格线checkBox_CheckedChanged);
 			// 
 			// 突出显示光标checkBox
 			// 
@@ -726,7 +726,7 @@ namespace norneto
 			this.突出显示光标checkBox.TabIndex = 34;
 			this.突出显示光标checkBox.Text = "突出显示光标所在行";
 			this.突出显示光标checkBox.UseVisualStyleBackColor = true;
-			this.突出显示光标checkBox.CheckedChanged += new System.EventHandler(this.突出显示光标checkBox1_CheckedChanged);
+			this.突出显示光标checkBox.CheckedChanged += new System.EventHandler(this.突出显示光标checkBox_CheckedChanged);
 			// 
 			// btnSize
 			// 
@@ -987,7 +987,7 @@ namespace norneto
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "表格参数设置";
 			this.TopMost = true;
-			this.Load += new System.EventHandler(this.set_Load);
+			this.Load += new System.EventHandler(this.setform_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dataSource2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataSet1)).EndInit();
 			this.tabControl1.ResumeLayout(false);

@@ -114,7 +114,7 @@ namespace NetTalk.clock
             // 
             // bgw
             // 
-            this.bgw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.bgw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgw_RunWorkerCompleted);
             // 
             // popMenu
             // 
@@ -202,7 +202,7 @@ namespace NetTalk.clock
             this.clkctrl.Name = "clkctrl";
             this.clkctrl.Time = new System.DateTime(2006, 12, 4, 19, 33, 20, 236);
             this.clkctrl.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseMove);
-            this.clkctrl.MouseHover += new System.EventHandler(this.ClockB_MouseEnter);
+            this.clkctrl.MouseHover += new System.EventHandler(this.ClockB_MouseHover);
             this.clkctrl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseDown);
             // 
             // ClockB
@@ -224,7 +224,7 @@ namespace NetTalk.clock
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ClockB_FormClosed);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.ClockB_Paint);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseMove);
-            this.MouseHover += new System.EventHandler(this.ClockB_MouseEnter);
+            this.MouseHover += new System.EventHandler(this.ClockB_MouseHover);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ClockB_MouseDown);
             this.Load += new System.EventHandler(this.ClockB_Load);
             this.ResumeLayout(false);
@@ -277,7 +277,7 @@ namespace NetTalk.clock
         private void ClockB_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
         }
-        private void ClockB_MouseEnter(object sender, System.EventArgs e)
+        private void ClockB_MouseHover(object sender, System.EventArgs e)
         {
             try
             {
@@ -295,7 +295,7 @@ namespace NetTalk.clock
             }
 
         }
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Speech thisSpeech = new Speech();
             thisSpeech.speak(System.DateTime.Now.Hour.ToString() + "点," + System.DateTime.Now.Minute.ToString() + " 分," + System.DateTime.Now.Second.ToString() + " 秒", speakRate, voiceType, voiceVol);
