@@ -112,12 +112,7 @@ namespace System.Data.OleDb
 
 	internal class OleDbDataAdapter
 	{
-		internal readonly SqliteDataAdapter adapter;
-
-		public OleDbDataAdapter()
-		{
-			adapter = new SqliteDataAdapter();
-		}
+		private readonly SqliteDataAdapter adapter;
 
 		public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
 		{
@@ -127,16 +122,6 @@ namespace System.Data.OleDb
 		public int Fill(DataSet dataSet, string srcTable)
 		{
 			return adapter.Fill(dataSet, srcTable);
-		}
-	}
-
-	internal class OleDbCommandBuilder
-	{
-		private readonly SqliteCommandBuilder builder;
-
-		public OleDbCommandBuilder(OleDbDataAdapter adapter)
-		{
-			builder = new SqliteCommandBuilder(adapter.adapter);
 		}
 	}
 }

@@ -457,9 +457,8 @@ namespace norneto
             if (cDlg.ShowDialog() == DialogResult.OK)
             {
                 this.BackColor1 = cDlg.Color.ToArgb().ToString();
-                // Converts the ARGB integer to text and back, which yields the same colour; the
-                // text box colour is what gets saved.
-                NRBox.BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(cDlg.Color.ToArgb().ToString()));
+                // The text box colour is what gets saved.
+                NRBox.BackColor = System.Drawing.Color.FromArgb(cDlg.Color.ToArgb());
             }
         }
 
@@ -469,7 +468,7 @@ namespace norneto
             if (cDlg.ShowDialog() == DialogResult.OK)
             {
                 this.FontColor = cDlg.Color.ToArgb().ToString();
-                NRBox.ForeColor = System.Drawing.Color.FromArgb(Convert.ToInt32(cDlg.Color.ToArgb().ToString()));
+                NRBox.ForeColor = System.Drawing.Color.FromArgb(cDlg.Color.ToArgb());
             }
         }
 
@@ -572,7 +571,7 @@ namespace norneto
                         {
                             // Top and bottom slots store the clock flag in field 6; for other
                             // slots the same field holds the direction text.
-                            timecheckBox.Checked = stored[6].Trim().ToLower() == "true" ? true : false;
+                            timecheckBox.Checked = stored[6].Trim().ToLower() == "true";
                         }
                         else
                         {

@@ -316,14 +316,6 @@ namespace norneto
         /// <returns></returns>
         public bool Create()
         {
-            XmlWriterSettings myWriter = new XmlWriterSettings();
-            myWriter.Indent = true; // 指定是否缩进元素
-            myWriter.IndentChars = "    "; // 缩进字符为4个空格
-
-            myWriter.ConformanceLevel = ConformanceLevel.Document; // 指定检查输出XML文件的形集。
-            myWriter.CloseOutput = false; // 指定是否将XmlWriter上下文关联对象时关闭XmlWriter
-            myWriter.OmitXmlDeclaration = false; // 指定XmlWriter是否会写出XML声明
-
             // Replaces any loaded data with empty tables defined by the template, then writes them
             // to strDataFile.
             myDs = new DataSet();

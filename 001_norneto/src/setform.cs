@@ -73,7 +73,7 @@ namespace norneto
 			
 			
 			s=ini.IniReadValue(xxSJB+"main","time");
-			if(s.Trim().Length<1){numericUpDown1.Value=1;}else{numericUpDown1.Value=Convert.ToInt32(s);;}
+			if(s.Trim().Length<1){numericUpDown1.Value=1;}else{numericUpDown1.Value=Convert.ToInt32(s);}
 			
 			
 			s=ini.IniReadValue(xxSJB+"main","表头font");
@@ -139,14 +139,11 @@ namespace norneto
 		}
 		private void reSetdataV2()
 		{
-			OleDbDataAdapter myAdapter= new OleDbDataAdapter();
-			string mysql;
+			OleDbDataAdapter myAdapter;
 			OleDbConnection myconn = new OleDbConnection(connString);
-			OleDbCommandBuilder mybulder = new OleDbCommandBuilder(myAdapter);
-			mysql=sql;
 			try
 			{
-				myAdapter= new OleDbDataAdapter(mysql, myconn);
+				myAdapter= new OleDbDataAdapter(sql, myconn);
 				try{
 				dataSet1.Tables[xxSJB].Clear();}catch{}//先清空表
 				myAdapter.Fill(dataSet1,xxSJB);
@@ -155,19 +152,18 @@ namespace norneto
 				isDateTime=new bool[ics];
 				colShow=new bool[ics];
 				int i;
-				string swlzfcl="";
+				string columnName="";
 				for(i=0;i<ics;i++)
 				{
-					swlzfcl=dataSet1.Tables[xxSJB].Columns[i].ColumnName;
-					comboBox1.Items.Add(swlzfcl);
+					columnName=dataSet1.Tables[xxSJB].Columns[i].ColumnName;
+					comboBox1.Items.Add(columnName);
 					
 					string s="";
-					s=ini.IniReadValue(xxSJB+"."+swlzfcl,"显示");
-					if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+swlzfcl,"显示","t");s="t";}
+					s=ini.IniReadValue(xxSJB+"."+columnName,"显示");
+					if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"显示","t");s="t";}
 					colShow[i]= (s=="t");
 					
 					
-					swlzfcl=dataSet1.Tables[xxSJB].Columns[i].DataType.ToString();
 					if(dataSet1.Tables[xxSJB].Columns[i].DataType.ToString()=="System.DateTime")
 					{
 						isDateTime[i]=true;
@@ -195,7 +191,7 @@ namespace norneto
 			cDlg.Color=BtnBackColor.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnBackColor.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnBackColor.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表体BackColor",BtnBackColor.BackColor.ToArgb().ToString());
 			}
 			((mainform)myform).setGridColor();
@@ -206,7 +202,7 @@ namespace norneto
 			cDlg.Color=BtnForeColor.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnForeColor.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnForeColor.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表体ForeColor",BtnForeColor.BackColor.ToArgb().ToString());
 			}
 			((mainform)myform).setGridColor();
@@ -228,7 +224,7 @@ namespace norneto
 			cDlg.Color=BtnBackColort.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnBackColort.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnBackColort.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表头BackColor",BtnBackColort.BackColor.ToArgb().ToString());
 
 			}
@@ -240,7 +236,7 @@ namespace norneto
 			cDlg.Color=BtnForeColort.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnForeColort.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnForeColort.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表头ForeColor",BtnForeColort.BackColor.ToArgb().ToString());
 				((mainform)myform).setGridColor();
 			}
@@ -264,7 +260,7 @@ namespace norneto
 			cDlg.Color=BtnBackColor题.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnBackColor题.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnBackColor题.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表题BackColor",BtnBackColor题.BackColor.ToArgb().ToString());				
 			}
 			((mainform)myform).setGridColor();
@@ -275,7 +271,7 @@ namespace norneto
 			cDlg.Color=BtnForeColor题.BackColor;
 			if(cDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				BtnForeColor题.BackColor=Color.FromArgb(Convert.ToInt32((cDlg.Color.ToArgb()).ToString()));
+				BtnForeColor题.BackColor=Color.FromArgb(cDlg.Color.ToArgb());
 				ini.IniWriteValue(xxSJB+"main","表题ForeColor",BtnForeColor题.BackColor.ToArgb().ToString());
 				((mainform)myform).setGridColor();
 			}

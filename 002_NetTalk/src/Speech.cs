@@ -37,13 +37,13 @@ namespace NetTalk
 		public void speak(string txt,int speakRate,string voiceType,int voiceVol)
         {
             SpeechLib.SpVoiceClass voice = new SpeechLib.SpVoiceClass();
-            SpeechLib.ISpeechObjectTokens x = voice.GetVoices("Language = 804", "");
-            for (int i = 0; i < x.Count; i++)
+            SpeechLib.ISpeechObjectTokens voices = voice.GetVoices("Language = 804", "");
+            for (int i = 0; i < voices.Count; i++)
             {
-                if (x.Item(i).GetDescription(0) == voiceType)
+                if (voices.Item(i).GetDescription(0) == voiceType)
                 {
                     voice.SetRate(speakRate);
-                    voice.Voice = x.Item(i);
+                    voice.Voice = voices.Item(i);
                     voice.Volume = voiceVol;
                     voice.Speak(txt, 0);
                 }
@@ -59,13 +59,13 @@ namespace NetTalk
             try
             {
                 voice.AudioOutputStream = stream;
-                SpeechLib.ISpeechObjectTokens x = voice.GetVoices("Language = 804", "");
-                for (int i = 0; i < x.Count; i++)
+                SpeechLib.ISpeechObjectTokens voices = voice.GetVoices("Language = 804", "");
+                for (int i = 0; i < voices.Count; i++)
                 {
-                    if (x.Item(i).GetDescription(0) == voiceType)
+                    if (voices.Item(i).GetDescription(0) == voiceType)
                     {
                         voice.SetRate(speakRate);
-                        voice.Voice = x.Item(i);
+                        voice.Voice = voices.Item(i);
                         voice.Volume =voiceVol;
                         voice.Speak(txt, 0);
                     }

@@ -290,9 +290,6 @@ namespace NetTalk.clock
             catch
             {
             }
-            finally
-            {
-            }
 
         }
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -58,8 +58,6 @@ namespace NetTalk.clock {
 
 		public int CheckAlarm() {
 			
-			string AppDir = Application.StartupPath;
-			
 			if (AlarmDate != "" && AlarmTime != "") {
 				
 				// One-off alarm. A time-only string converts to today's date, and AlarmDate must
@@ -153,7 +151,6 @@ namespace NetTalk.clock {
 							tipBox.SetCloseBitmap(new Bitmap("skin/msgclose2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
 							tipBox.TitleRectangle = new Rectangle(123,80,176,16);
 							tipBox.ContentRectangle = new Rectangle(116,97,197,22);
-							tipBox.AutoHide = false;
 							tipBox.AutoHide = bAutoHide;
 							tipBox.Show("闹钟", MsgText, 500, 5000, 500);
 							
