@@ -43,33 +43,33 @@ namespace norneto
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(logFile);
-                XmlElement rootElem = doc.CreateElement("Log");
+                XmlElement LogElem = doc.CreateElement("Log");
                 //创建User
                 XmlElement UserElem = doc.CreateElement("User");
                 UserElem.InnerText = strUser;
-                rootElem.AppendChild(UserElem);
+                LogElem.AppendChild(UserElem);
 
                 //创建Department
-                XmlElement ModeElem = doc.CreateElement("Department");
-                ModeElem.InnerText = strDepartment;
-                rootElem.AppendChild(ModeElem);
+                XmlElement DepartmentElem = doc.CreateElement("Department");
+                DepartmentElem.InnerText = strDepartment;
+                LogElem.AppendChild(DepartmentElem);
 
                 //创建FileName
-                XmlElement WebFormElem = doc.CreateElement("FileName");
-                WebFormElem.InnerText = StrFileName;
-                rootElem.AppendChild(WebFormElem);
+                XmlElement FileNameElem = doc.CreateElement("FileName");
+                FileNameElem.InnerText = StrFileName;
+                LogElem.AppendChild(FileNameElem);
 
                 //创建Time
                 XmlElement TimeElem = doc.CreateElement("Time");
                 TimeElem.InnerText = DateTime.Now.ToString();
-                rootElem.AppendChild(TimeElem);
+                LogElem.AppendChild(TimeElem);
 
                 //创建Description
-                XmlElement MessageElem = doc.CreateElement("Description");
-                MessageElem.InnerText = strDescription;
-                rootElem.AppendChild(MessageElem);
+                XmlElement DescriptionElem = doc.CreateElement("Description");
+                DescriptionElem.InnerText = strDescription;
+                LogElem.AppendChild(DescriptionElem);
 
-                doc.DocumentElement.AppendChild(rootElem);
+                doc.DocumentElement.AppendChild(LogElem);
 
                 //保存日志文件
                 doc.Save(logFile);

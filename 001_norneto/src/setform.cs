@@ -291,33 +291,33 @@ namespace norneto
 		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			string s="";
-			string kk="";
+			string columnName="";
 			b刷新数据=false;
-			kk=comboBox1.Text;
+			columnName=comboBox1.Text;
 			
 			//字段名称
-			s=ini.IniReadValue(xxSJB+"."+kk,"name");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"name",kk);s=kk;}
+			s=ini.IniReadValue(xxSJB+"."+columnName,"name");
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"name",columnName);s=columnName;}
 			columnBT.Text=s;
 			
-			s=ini.IniReadValue(xxSJB+"."+kk,"宽度");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"宽度","50");s="50";}
+			s=ini.IniReadValue(xxSJB+"."+columnName,"宽度");
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"宽度","50");s="50";}
 			columnWidth.Text=s;
 			
-			s=ini.IniReadValue(xxSJB+"."+kk,"显示");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"显示","t");s="t";}
+			s=ini.IniReadValue(xxSJB+"."+columnName,"显示");
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"显示","t");s="t";}
 			columnVisable.Checked=(s=="t");
 			
 			//顺号
-			s=ini.IniReadValue(xxSJB+"."+kk,"顺号");
+			s=ini.IniReadValue(xxSJB+"."+columnName,"顺号");
 			columnIndex.Text=s;
 			
-			s=ini.IniReadValue(xxSJB+"."+kk,"转换为时间");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"转换为时间","f");s="f";}
+			s=ini.IniReadValue(xxSJB+"."+columnName,"转换为时间");
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"转换为时间","f");s="f";}
 			转换为短时间checkBox1.Checked=(s=="t");
 			
-			s=ini.IniReadValue(xxSJB+"."+kk,"对齐方式");
-			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+kk,"对齐方式","左对齐");s="左对齐";}
+			s=ini.IniReadValue(xxSJB+"."+columnName,"对齐方式");
+			if(s.Trim().Length<1){ini.IniWriteValue(xxSJB+"."+columnName,"对齐方式","左对齐");s="左对齐";}
 			
 			对齐comboBox.Text=s;
 			b刷新数据=true;
@@ -327,40 +327,40 @@ namespace norneto
 
 		private void bt_TextChanged(object sender, System.EventArgs e)
 		{
-			string kk="";
-			kk=comboBox1.Text;
+			string columnName="";
+			columnName=comboBox1.Text;
 
-			ini.IniWriteValue(xxSJB+"."+kk,"name",columnBT.Text.Trim());
+			ini.IniWriteValue(xxSJB+"."+columnName,"name",columnBT.Text.Trim());
 			((mainform)myform).reSetdataV2( b刷新数据);
 		}
 
 		private void index_TextChanged(object sender, System.EventArgs e)
 		{
-			string kk="";
-			kk=comboBox1.Text;
-			ini.IniWriteValue(xxSJB+"."+kk,"顺号",columnIndex.Text.Trim());
+			string columnName="";
+			columnName=comboBox1.Text;
+			ini.IniWriteValue(xxSJB+"."+columnName,"顺号",columnIndex.Text.Trim());
 			((mainform)myform).reSetdataV2(b刷新数据);	
 		}
 
 		private void width_TextChanged(object sender, System.EventArgs e)
 		{
-			string kk="";
-			kk=comboBox1.Text;
-			ini.IniWriteValue(xxSJB+"."+kk,"宽度",columnWidth.Text.Trim());
+			string columnName="";
+			columnName=comboBox1.Text;
+			ini.IniWriteValue(xxSJB+"."+columnName,"宽度",columnWidth.Text.Trim());
 			((mainform)myform).reSetdataV2( b刷新数据);
 		}
 
 		private void visable_CheckedChanged(object sender, System.EventArgs e)
 		{
-			string kk="";
-			kk=comboBox1.Text;
+			string columnName="";
+			columnName=comboBox1.Text;
 			if(columnVisable.Checked)
 			{
-				ini.IniWriteValue(xxSJB+"."+kk,"显示","t");
+				ini.IniWriteValue(xxSJB+"."+columnName,"显示","t");
 			}
 			else
 			{
-				ini.IniWriteValue(xxSJB+"."+kk,"显示","f");
+				ini.IniWriteValue(xxSJB+"."+columnName,"显示","f");
 			}
 			((mainform)myform).reSetdataV2(b刷新数据);
 			enable状态();
@@ -391,24 +391,24 @@ namespace norneto
 		private void 转换为短时间checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			
-			string kk="";
-			kk=comboBox1.Text;
+			string columnName="";
+			columnName=comboBox1.Text;
 			if(转换为短时间checkBox1.Checked)
 			{
-				ini.IniWriteValue(xxSJB+"."+kk,"转换为时间","t");
+				ini.IniWriteValue(xxSJB+"."+columnName,"转换为时间","t");
 			}
 			else
 			{
-				ini.IniWriteValue(xxSJB+"."+kk,"转换为时间","f");
+				ini.IniWriteValue(xxSJB+"."+columnName,"转换为时间","f");
 			}
 			((mainform)myform).reSetdataV2(b刷新数据);
 		}
 
 		private void 对齐comboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			string kk="";
-			kk=comboBox1.Text;
-			ini.IniWriteValue(xxSJB+"."+kk,"对齐方式",对齐comboBox.Text);
+			string columnName="";
+			columnName=comboBox1.Text;
+			ini.IniWriteValue(xxSJB+"."+columnName,"对齐方式",对齐comboBox.Text);
 			((mainform)myform).reSetdataV2(b刷新数据);
 		}
 
