@@ -48,12 +48,12 @@ static class Harness
     {
         foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             form.Dispose();
-        File.Copy(Path.Combine(Root, "001_norneto", "ini", "xspSet.ini"), XspSet, true);
-        File.Copy(Path.Combine(Root, "002_NetTalk", "NetTalkSet.ini"), ClockSet, true);
+        File.Copy(Path.Combine(Root, "norneto", "ini", "xspSet.ini"), XspSet, true);
+        File.Copy(Path.Combine(Root, "NetTalk", "NetTalkSet.ini"), ClockSet, true);
         File.Delete(Path.Combine(Folder, "ini", "zm.xml"));
         File.Delete(Database);
         using (SqliteConnection connection = Open())
-        using (SqliteCommand command = new SqliteCommand(File.ReadAllText(Path.Combine(Root, "001_norneto", "data", "maindb.sql")), connection))
+        using (SqliteCommand command = new SqliteCommand(File.ReadAllText(Path.Combine(Root, "norneto", "data", "maindb.sql")), connection))
             command.ExecuteNonQuery();
         var ini = new norneto.Ini(XspSet);
         ini.IniWriteValue("main", "开始时启动时钟", "f");
