@@ -139,11 +139,10 @@ namespace norneto
 		}
 		private void reSetdataV2()
 		{
-			OleDbDataAdapter myAdapter;
 			OleDbConnection myconn = new OleDbConnection(connString);
 			try
 			{
-				myAdapter= new OleDbDataAdapter(sql, myconn);
+				OleDbDataAdapter myAdapter= new OleDbDataAdapter(sql, myconn);
 				try{
 				dataSet1.Tables[xxSJB].Clear();}catch{}//先清空表
 				myAdapter.Fill(dataSet1,xxSJB);
